@@ -26,5 +26,7 @@ namespace PrivoLix {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern void FireStrEvent([In][MarshalAs(UnmanagedType.BStr)] string sType, [In][MarshalAs(UnmanagedType.BStr)] string sEvent);
+
+        public virtual extern event _IAcqEngStrEventsEvents_AgqEngStrEventEventHandler AgqEngStrEvent;
     }
 }
