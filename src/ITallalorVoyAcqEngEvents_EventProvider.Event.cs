@@ -25,8 +25,8 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        ITallalorVoyAcqEngEvents_SinkHelper iTallalorVoyAcqEngEvents_SinkHelper = (ITallalorVoyAcqEngEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(iTallalorVoyAcqEngEvents_SinkHelper.m_dwCookie);
+                        ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = (ITallalorVoyAcqEngEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(m_ConnectionPoint);
                 }

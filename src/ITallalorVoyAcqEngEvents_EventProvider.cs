@@ -35,14 +35,14 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is null) {
                     Init();
                 }
-                ITallalorVoyAcqEngEvents_SinkHelper iTallalorVoyAcqEngEvents_SinkHelper = new ITallalorVoyAcqEngEvents_SinkHelper();
+                ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = new ITallalorVoyAcqEngEvents_SinkHelper();
                 int pdwCookie = 0;
                 // Advise runs before the helper is stored. If it throws, nothing is added to the
                 // list.
-                m_ConnectionPoint.Advise(iTallalorVoyAcqEngEvents_SinkHelper, out pdwCookie);
-                iTallalorVoyAcqEngEvents_SinkHelper.m_dwCookie = pdwCookie;
-                iTallalorVoyAcqEngEvents_SinkHelper.m_NotifyChangesDelegate = h;
-                m_aEventSinkHelpers.Add(iTallalorVoyAcqEngEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_NotifyChangesDelegate = h;
+                m_aEventSinkHelpers.Add(sinkHelper);
             } finally {
                 Monitor.Exit(this);
             }
@@ -56,12 +56,12 @@ namespace PrivoLix {
                 if (m_aEventSinkHelpers is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        ITallalorVoyAcqEngEvents_SinkHelper iTallalorVoyAcqEngEvents_SinkHelper = (ITallalorVoyAcqEngEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = (ITallalorVoyAcqEngEvents_SinkHelper)m_aEventSinkHelpers[i];
                         // Handlers match by delegate equality, and only the first match is
                         // removed. A handler added twice must be removed twice.
-                        if (iTallalorVoyAcqEngEvents_SinkHelper.m_NotifyChangesDelegate is not null && iTallalorVoyAcqEngEvents_SinkHelper.m_NotifyChangesDelegate.Equals(h)) {
+                        if (sinkHelper.m_NotifyChangesDelegate is not null && sinkHelper.m_NotifyChangesDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iTallalorVoyAcqEngEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was read before RemoveAt. A value of 1 means the list is now
                             // empty, so the connection point is released and the next add runs
                             // Init again.
@@ -88,12 +88,12 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is null) {
                     Init();
                 }
-                ITallalorVoyAcqEngEvents_SinkHelper iTallalorVoyAcqEngEvents_SinkHelper = new ITallalorVoyAcqEngEvents_SinkHelper();
+                ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = new ITallalorVoyAcqEngEvents_SinkHelper();
                 int pdwCookie = 0;
-                m_ConnectionPoint.Advise(iTallalorVoyAcqEngEvents_SinkHelper, out pdwCookie);
-                iTallalorVoyAcqEngEvents_SinkHelper.m_dwCookie = pdwCookie;
-                iTallalorVoyAcqEngEvents_SinkHelper.m_NotifyMsgChangesDelegate = h;
-                m_aEventSinkHelpers.Add(iTallalorVoyAcqEngEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_NotifyMsgChangesDelegate = h;
+                m_aEventSinkHelpers.Add(sinkHelper);
             } finally {
                 Monitor.Exit(this);
             }
@@ -105,12 +105,12 @@ namespace PrivoLix {
                 if (m_aEventSinkHelpers is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        ITallalorVoyAcqEngEvents_SinkHelper iTallalorVoyAcqEngEvents_SinkHelper = (ITallalorVoyAcqEngEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = (ITallalorVoyAcqEngEvents_SinkHelper)m_aEventSinkHelpers[i];
                         // A helper advised for NotifyChanges has no delegate here, so it is
                         // skipped.
-                        if (iTallalorVoyAcqEngEvents_SinkHelper.m_NotifyMsgChangesDelegate is not null && iTallalorVoyAcqEngEvents_SinkHelper.m_NotifyMsgChangesDelegate.Equals(h)) {
+                        if (sinkHelper.m_NotifyMsgChangesDelegate is not null && sinkHelper.m_NotifyMsgChangesDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iTallalorVoyAcqEngEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // As in remove_NotifyChanges, the shared point is released only once
                             // no helper of either kind remains.
                             if (count <= 1) {

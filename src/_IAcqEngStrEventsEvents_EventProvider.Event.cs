@@ -20,8 +20,8 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        _IAcqEngStrEventsEvents_SinkHelper iAcqEngStrEventsEvents_SinkHelper = (_IAcqEngStrEventsEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(iAcqEngStrEventsEvents_SinkHelper.m_dwCookie);
+                        _IAcqEngStrEventsEvents_SinkHelper sinkHelper = (_IAcqEngStrEventsEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(m_ConnectionPoint);
                 }

@@ -29,14 +29,14 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is null) {
                     Init();
                 }
-                _IAcqEngStrEventsEvents_SinkHelper iAcqEngStrEventsEvents_SinkHelper = new _IAcqEngStrEventsEvents_SinkHelper();
+                _IAcqEngStrEventsEvents_SinkHelper sinkHelper = new _IAcqEngStrEventsEvents_SinkHelper();
                 int pdwCookie = 0;
                 // Advise runs before the helper is listed, so a failed Advise leaves the list
                 // unchanged.
-                m_ConnectionPoint.Advise(iAcqEngStrEventsEvents_SinkHelper, out pdwCookie);
-                iAcqEngStrEventsEvents_SinkHelper.m_dwCookie = pdwCookie;
-                iAcqEngStrEventsEvents_SinkHelper.m_AgqEngStrEventDelegate = h;
-                m_aEventSinkHelpers.Add(iAcqEngStrEventsEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_AgqEngStrEventDelegate = h;
+                m_aEventSinkHelpers.Add(sinkHelper);
             } finally {
                 Monitor.Exit(this);
             }
@@ -49,11 +49,11 @@ namespace PrivoLix {
                 if (m_aEventSinkHelpers is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        _IAcqEngStrEventsEvents_SinkHelper iAcqEngStrEventsEvents_SinkHelper = (_IAcqEngStrEventsEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        _IAcqEngStrEventsEvents_SinkHelper sinkHelper = (_IAcqEngStrEventsEvents_SinkHelper)m_aEventSinkHelpers[i];
                         // Only the first helper whose delegate equals h is removed.
-                        if (iAcqEngStrEventsEvents_SinkHelper.m_AgqEngStrEventDelegate is not null && iAcqEngStrEventsEvents_SinkHelper.m_AgqEngStrEventDelegate.Equals(h)) {
+                        if (sinkHelper.m_AgqEngStrEventDelegate is not null && sinkHelper.m_AgqEngStrEventDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iAcqEngStrEventsEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count is the size before removal. At 1 the last subscriber is gone,
                             // so the point is released and the next add re-runs Init.
                             if (count <= 1) {

@@ -20,8 +20,8 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        _ITallalorVoyEventSenderEvents_SinkHelper iTallalorVoyEventSenderEvents_SinkHelper = (_ITallalorVoyEventSenderEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        m_ConnectionPoint.Unadvise(iTallalorVoyEventSenderEvents_SinkHelper.m_dwCookie);
+                        _ITallalorVoyEventSenderEvents_SinkHelper sinkHelper = (_ITallalorVoyEventSenderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(m_ConnectionPoint);
                 }

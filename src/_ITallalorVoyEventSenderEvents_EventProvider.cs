@@ -29,13 +29,13 @@ namespace PrivoLix {
                 if (m_ConnectionPoint is null) {
                     Init();
                 }
-                _ITallalorVoyEventSenderEvents_SinkHelper iTallalorVoyEventSenderEvents_SinkHelper = new _ITallalorVoyEventSenderEvents_SinkHelper();
+                _ITallalorVoyEventSenderEvents_SinkHelper sinkHelper = new _ITallalorVoyEventSenderEvents_SinkHelper();
                 int pdwCookie = 0;
                 // If Advise throws, the helper is never listed and the lock is still released.
-                m_ConnectionPoint.Advise(iTallalorVoyEventSenderEvents_SinkHelper, out pdwCookie);
-                iTallalorVoyEventSenderEvents_SinkHelper.m_dwCookie = pdwCookie;
-                iTallalorVoyEventSenderEvents_SinkHelper.m_NotifyChangedDelegate = h;
-                m_aEventSinkHelpers.Add(iTallalorVoyEventSenderEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_NotifyChangedDelegate = h;
+                m_aEventSinkHelpers.Add(sinkHelper);
             } finally {
                 Monitor.Exit(this);
             }
@@ -49,12 +49,12 @@ namespace PrivoLix {
                 if (m_aEventSinkHelpers is not null) {
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++) {
-                        _ITallalorVoyEventSenderEvents_SinkHelper iTallalorVoyEventSenderEvents_SinkHelper = (_ITallalorVoyEventSenderEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        _ITallalorVoyEventSenderEvents_SinkHelper sinkHelper = (_ITallalorVoyEventSenderEvents_SinkHelper)m_aEventSinkHelpers[i];
                         // Equality match; a handler subscribed twice has two helpers and needs two
                         // removes.
-                        if (iTallalorVoyEventSenderEvents_SinkHelper.m_NotifyChangedDelegate is not null && iTallalorVoyEventSenderEvents_SinkHelper.m_NotifyChangedDelegate.Equals(h)) {
+                        if (sinkHelper.m_NotifyChangedDelegate is not null && sinkHelper.m_NotifyChangedDelegate.Equals(h)) {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iTallalorVoyEventSenderEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was taken before RemoveAt, so 1 means the list just emptied
                             // and the COM point is released.
                             if (count <= 1) {
