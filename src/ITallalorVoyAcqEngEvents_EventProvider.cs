@@ -21,10 +21,8 @@ namespace PrivoLix {
         /// Both are built together, so add can go by m_ConnectionPoint alone.
         /// </summary>
         private void Init() {
-            IConnectionPoint result = null;
             Guid guid = new(new byte[] { 54, 189, 156, 248, 169, 150, 123, 67, 143, 149, 75, 127, 206, 4, 131, 241 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out result);
-            m_ConnectionPoint = (IConnectionPoint)result;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -36,11 +34,9 @@ namespace PrivoLix {
                     Init();
                 }
                 ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = new ITallalorVoyAcqEngEvents_SinkHelper();
-                int pdwCookie = 0;
                 // Advise runs before the helper is stored. If it throws, nothing is added to the
                 // list.
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_NotifyChangesDelegate = h;
                 m_aEventSinkHelpers.Add(sinkHelper);
             } finally {
@@ -89,9 +85,7 @@ namespace PrivoLix {
                     Init();
                 }
                 ITallalorVoyAcqEngEvents_SinkHelper sinkHelper = new ITallalorVoyAcqEngEvents_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_NotifyMsgChangesDelegate = h;
                 m_aEventSinkHelpers.Add(sinkHelper);
             } finally {

@@ -15,10 +15,8 @@ namespace PrivoLix {
         /// m_ConnectionPoint means the list exists.
         /// </summary>
         private void Init() {
-            IConnectionPoint result = null;
             Guid guid = new(new byte[] { 194, 122, 22, 103, 0, 86, 83, 67, 166, 92, 143, 189, 157, 85, 195, 2 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out result);
-            m_ConnectionPoint = (IConnectionPoint)result;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -30,11 +28,9 @@ namespace PrivoLix {
                     Init();
                 }
                 _IAcqEngStrEventsEvents_SinkHelper sinkHelper = new _IAcqEngStrEventsEvents_SinkHelper();
-                int pdwCookie = 0;
                 // Advise runs before the helper is listed, so a failed Advise leaves the list
                 // unchanged.
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_AgqEngStrEventDelegate = h;
                 m_aEventSinkHelpers.Add(sinkHelper);
             } finally {

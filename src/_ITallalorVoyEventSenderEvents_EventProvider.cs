@@ -15,10 +15,8 @@ namespace PrivoLix {
         /// the last remove resets both.
         /// </summary>
         private void Init() {
-            IConnectionPoint result = null;
             Guid guid = new(new byte[] { 69, 65, 245, 102, 73, 240, 32, 79, 173, 9, 74, 34, 181, 210, 150, 209 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out result);
-            m_ConnectionPoint = (IConnectionPoint)result;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -30,10 +28,8 @@ namespace PrivoLix {
                     Init();
                 }
                 _ITallalorVoyEventSenderEvents_SinkHelper sinkHelper = new _ITallalorVoyEventSenderEvents_SinkHelper();
-                int pdwCookie = 0;
                 // If Advise throws, the helper is never listed and the lock is still released.
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_NotifyChangedDelegate = h;
                 m_aEventSinkHelpers.Add(sinkHelper);
             } finally {
