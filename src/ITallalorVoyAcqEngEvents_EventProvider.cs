@@ -21,7 +21,7 @@ namespace PrivoLix {
         /// Both are built together, so add can go by m_ConnectionPoint alone.
         /// </summary>
         private void Init() {
-            Guid guid = new(new byte[] { 54, 189, 156, 248, 169, 150, 123, 67, 143, 149, 75, 127, 206, 4, 131, 241 });
+            Guid guid = typeof(ITallalorVoyAcqEngEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -15,7 +15,7 @@ namespace PrivoLix {
         /// m_ConnectionPoint means the list exists.
         /// </summary>
         private void Init() {
-            Guid guid = new(new byte[] { 194, 122, 22, 103, 0, 86, 83, 67, 166, 92, 143, 189, 157, 85, 195, 2 });
+            Guid guid = typeof(_IAcqEngStrEventsEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }

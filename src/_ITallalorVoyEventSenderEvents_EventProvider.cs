@@ -15,7 +15,7 @@ namespace PrivoLix {
         /// the last remove resets both.
         /// </summary>
         private void Init() {
-            Guid guid = new(new byte[] { 69, 65, 245, 102, 73, 240, 32, 79, 173, 9, 74, 34, 181, 210, 150, 209 });
+            Guid guid = typeof(_ITallalorVoyEventSenderEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
